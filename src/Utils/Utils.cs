@@ -4,7 +4,8 @@ namespace VELBELIO.Quantum.Utils
     using Microsoft.Quantum.Simulation.Core;
     
     /// <summary>
-    /// This input helper reads nothing. It always returns 0, whatever state the program is in.
+    /// Reads one line of standard input as an Int64. A line that is not a number, or no line at
+    /// all, gives 0.
     /// </summary>
     public class InputInt : global::Microsoft.Quantum.Simulation.Core.Function<global::Microsoft.Quantum.Simulation.Core.QVoid, Int64>, global::Microsoft.Quantum.Simulation.Core.ICallable
     {
@@ -14,10 +15,10 @@ namespace VELBELIO.Quantum.Utils
         global::System.String global::Microsoft.Quantum.Simulation.Core.ICallable.FullName => "VELBELIO.Quantum.Utils.InputInt";
 
         /// <summary>
-        /// The constant 0 is returned directly without touching any input source. A caller
-        /// therefore cannot tell a real zero entered by a user apart from this default value.
+        /// A line that is not a number gives 0, so a caller cannot tell a real zero entered by a
+        /// user apart from this default value.
         /// </summary>
-        public override global::System.Func<global::Microsoft.Quantum.Simulation.Core.QVoid, Int64> __Body__ => (__in__) => {return 0L ;};
+        public override global::System.Func<global::Microsoft.Quantum.Simulation.Core.QVoid, Int64> __Body__ => (__in__) => {return Int64.TryParse(Console.ReadLine(), out var number) ? number : 0L ;};
 
         public override void __Init__()
         {
@@ -38,7 +39,8 @@ namespace VELBELIO.Quantum.Utils
     }
 
     /// <summary>
-    /// This input helper reads nothing. It always returns 0.0, whatever state the program is in.
+    /// Reads one line of standard input as a Double in the invariant culture. A line that is not a
+    /// number, or no line at all, gives 0.0.
     /// </summary>
     public class InputDouble : global::Microsoft.Quantum.Simulation.Core.Function<global::Microsoft.Quantum.Simulation.Core.QVoid, Double>, global::Microsoft.Quantum.Simulation.Core.ICallable
     {
@@ -47,11 +49,7 @@ namespace VELBELIO.Quantum.Utils
         global::System.String global::Microsoft.Quantum.Simulation.Core.ICallable.Name => "InputDouble";
         global::System.String global::Microsoft.Quantum.Simulation.Core.ICallable.FullName => "VELBELIO.Quantum.Utils.InputDouble";
 
-        /// <summary>
-        /// The constant 0.0 is returned directly without touching any input source. Callers get the
-        /// same value on every call.
-        /// </summary>
-        public override global::System.Func<global::Microsoft.Quantum.Simulation.Core.QVoid, Double> __Body__ => (__in__) => {return 0.0 ;};
+        public override global::System.Func<global::Microsoft.Quantum.Simulation.Core.QVoid, Double> __Body__ => (__in__) => {return Double.TryParse(Console.ReadLine(), global::System.Globalization.CultureInfo.InvariantCulture, out var number) ? number : 0.0 ;};
 
         public override void __Init__()
         {
@@ -72,8 +70,8 @@ namespace VELBELIO.Quantum.Utils
     }
 
     /// <summary>
-    /// This input helper reads nothing. It always returns the same string constant and never
-    /// returns null.
+    /// Reads one line of standard input. At the end of input it returns "" and never returns
+    /// null.
     /// </summary>
     public class InputString : global::Microsoft.Quantum.Simulation.Core.Function<global::Microsoft.Quantum.Simulation.Core.QVoid, String>, global::Microsoft.Quantum.Simulation.Core.ICallable
     {
@@ -82,11 +80,7 @@ namespace VELBELIO.Quantum.Utils
         global::System.String global::Microsoft.Quantum.Simulation.Core.ICallable.Name => "InputString";
         global::System.String global::Microsoft.Quantum.Simulation.Core.ICallable.FullName => "VELBELIO.Quantum.Utils.InputString";
 
-        /// <summary>
-        /// The same literal is returned on every call without touching any input source. Callers
-        /// cannot use this value to tell whether anything was entered.
-        /// </summary>
-        public override global::System.Func<global::Microsoft.Quantum.Simulation.Core.QVoid, String> __Body__ => (__in__) => {return "" ;};
+        public override global::System.Func<global::Microsoft.Quantum.Simulation.Core.QVoid, String> __Body__ => (__in__) => {return Console.ReadLine() ?? "" ;};
 
         public override void __Init__()
         {
