@@ -54,6 +54,7 @@ namespace Microsoft.Quantum.Simulation.Core
 
     public abstract class Function<I, O>(IOperationFactory m) : Operation<I, O>(m);
 
+    // An operation with a controlled form: its body takes the control qubits beside the argument.
     public class Unitary<I>(IOperationFactory m, Action<IEnumerable<Qubit>, I> body) : Operation<I, QVoid>(m), IUnitary<I>
     {
         public override Func<I, QVoid> __Body__ => (args) => { body([], args); return QVoid.Instance; };
