@@ -22,19 +22,11 @@ namespace VELBELIO.Quantum
         {
             var (number, register) = __in__;
             var length = register.Length;
+            foreach (var idx in new QRange(0L, length - 1L))
             {
-                var _var0 = new QRange(0L, length - 1L);
-                var _var1 = _var0;
-                var _var2 = _var1.GetEnumerator();
-                while (_var2.MoveNext())
-                {
-                    var idx = _var2.Current;
-                    {
-                        // The qubit at index idx takes bit length - 1 - idx of the number.
-                        if ((((number >> (int)((length - 1L) - idx)) & 1L) == 1L)) {
-                        X__.Apply(register[idx]);
-                    }
-                    }
+                // The qubit at index idx takes bit length - 1 - idx of the number.
+                if (((number >> (int)(length - 1L - idx)) & 1L) == 1L) {
+                    X__.Apply(register[idx]);
                 }
             }
 
@@ -74,18 +66,10 @@ namespace VELBELIO.Quantum
         {
             var register = __in__;
             var operations = QArray<IUnitary>.Create(register.Length - 1L);
+            foreach (var idx in new QRange(1L, register.Length - 1L))
             {
-                var _var0 = new QRange(1L, register.Length - 1L);
-                var _var1 = _var0;
-                var _var2 = _var1.GetEnumerator();
-                while (_var2.MoveNext())
-                {
-                    var idx = _var2.Current;
-                    {
-                        var target = register[idx];
-                        operations.Modify(idx - 1L, X__.Partial(new Func<QVoid, Qubit>((__arg1__) => target)));
-                    }
-                }
+                var target = register[idx];
+                operations.Modify(idx - 1L, X__.Partial(new Func<QVoid, Qubit>((__arg1__) => target)));
             }
 
             return operations;
@@ -121,17 +105,9 @@ namespace VELBELIO.Quantum
         public override Func<(Qubit, IQArray<IUnitary>), QVoid> __Body__ => (__in__) => 
         {
             var (ctrl, operations) = __in__;
+            foreach (var idx in new QRange(0L, operations.Length - 1L))
             {
-                var _var0 = new QRange(0L, operations.Length - 1L);
-                var _var1 = _var0;
-                var _var2 = _var1.GetEnumerator();
-                while (_var2.MoveNext())
-                {
-                    var idx = _var2.Current;
-                    {
-                        ((IUnitary<QVoid>)operations[idx]).Controlled.Apply((new QArray<Qubit>(ctrl), QVoid.Instance));
-                    }
-                }
+                ((IUnitary<QVoid>)operations[idx]).Controlled.Apply((new QArray<Qubit>(ctrl), QVoid.Instance));
             }
 
             return QVoid.Instance;

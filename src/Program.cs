@@ -35,24 +35,16 @@ namespace VELBELIO.Quantum
             var qs = __in__;
             var length = qs.Length;
             var num = 0L;
+            // Walks from index 0 upward so each earlier bit is shifted left by the later ones.
+            foreach (var idx in new QRange(0L, length - 1L))
             {
-                // Walks from index 0 upward so each earlier bit is shifted left by the later ones.
-                var _var0 = new QRange(0L, length - 1L);
-                var _var1 = _var0;
-                var _var2 = _var1.GetEnumerator();
-                while (_var2.MoveNext())
-                {
-                    var idx = _var2.Current;
-                    {
-                        // Shifting before adding means that results One, Zero, One give 1, then 2,
-                        // then 5, so the last qubit is the least significant bit.
-                        num = num * 2L;
-                        var res = M__.Apply(qs[idx]);
-                        // Only a One result adds a bit. Zero leaves the shifted value unchanged.
-                        if (Microsoft__Quantum__Canon__IsResultOne.Apply(res)) {
-                        num = num + 1L;
-                    }
-                    }
+                // Shifting before adding means that results One, Zero, One give 1, then 2,
+                // then 5, so the last qubit is the least significant bit.
+                num = num * 2L;
+                var res = M__.Apply(qs[idx]);
+                // Only a One result adds a bit. Zero leaves the shifted value unchanged.
+                if (Microsoft__Quantum__Canon__IsResultOne.Apply(res)) {
+                    num = num + 1L;
                 }
             }
 
@@ -110,58 +102,50 @@ namespace VELBELIO.Quantum
             // The result array is filled in place by index. With an empty input the loop never
             // runs and an empty array is returned.
             var results = QArray<long>.Create(byteCount);
+            foreach (var idxByte in new QRange(0L, byteCount - 1L))
             {
-                var _var0 = new QRange(0L, byteCount - 1L);
-                var _var1 = _var0;
-                var _var2 = _var1.GetEnumerator();
-                while (_var2.MoveNext())
-                {
-                    long idxByte = _var2.Current;
-                    {
-                        var currentByte = bytes[idxByte];
-                        // A fresh register is allocated for each value, so no quantum state
-                        // carries over from one value to the next.
-                        var register = Allocate__.Apply(n);
-                        // Release is skipped only when the body throws, because the qubits may
-                        // then be left in an unknown state.
-                        var releaseRegister = true;
+                var currentByte = bytes[idxByte];
+                // A fresh register is allocated for each value, so no quantum state
+                // carries over from one value to the next.
+                var register = Allocate__.Apply(n);
+                // Release is skipped only when the body throws, because the qubits may
+                // then be left in an unknown state.
+                var releaseRegister = true;
 
-                        try
-                        {
-                            // The first qubit of the register is the control for the operations
-                            // applied later.
-                            var ctrl = register[0L];
-                            // The operations are built against this register before any state is
-                            // prepared. They only act when ApplyOperations runs, after the
-                            // transform.
-                            var operations = ConstructOperations__.Apply(register);
-                            // The order is fixed: encode the value, apply the Fourier transform,
-                            // apply the controlled operations, then measure. Reordering these
-                            // steps changes the output.
-                            NumberToBigEndian__.Apply((currentByte, register));
-                            ((ICallable<Microsoft.Quantum.Arithmetic.BigEndian, Microsoft.Quantum.Simulation.Core.QVoid>)Microsoft__Quantum__Canon__QFT).Apply(new Microsoft.Quantum.Arithmetic.BigEndian(register));
-                            ApplyOperations__.Apply((ctrl, operations));
-                            // Measuring the register here consumes its state, so the result has to
-                            // be stored before the register is reset.
-                            results.Modify(idxByte, BigEndianToNumber__.Apply(register));
-                            // The register is reset to zero before it is released, because qubits
-                            // must be returned in the zero state.
-                            ResetAll__.Apply(register);
-                        }
-                        catch
-                        {
-                            releaseRegister = false;
-                            throw;
-                        }
-                        finally
-                        {
-                            // On normal completion the register is always released, even though
-                            // the measured value has already been stored.
-                            if (releaseRegister)
-                            {
-                                Release__.Apply(register);
-                            }
-                        }
+                try
+                {
+                    // The first qubit of the register is the control for the operations
+                    // applied later.
+                    var ctrl = register[0L];
+                    // The operations are built against this register before any state is
+                    // prepared. They only act when ApplyOperations runs, after the
+                    // transform.
+                    var operations = ConstructOperations__.Apply(register);
+                    // The order is fixed: encode the value, apply the Fourier transform,
+                    // apply the controlled operations, then measure. Reordering these
+                    // steps changes the output.
+                    NumberToBigEndian__.Apply((currentByte, register));
+                    ((ICallable<Microsoft.Quantum.Arithmetic.BigEndian, Microsoft.Quantum.Simulation.Core.QVoid>)Microsoft__Quantum__Canon__QFT).Apply(new Microsoft.Quantum.Arithmetic.BigEndian(register));
+                    ApplyOperations__.Apply((ctrl, operations));
+                    // Measuring the register here consumes its state, so the result has to
+                    // be stored before the register is reset.
+                    results.Modify(idxByte, BigEndianToNumber__.Apply(register));
+                    // The register is reset to zero before it is released, because qubits
+                    // must be returned in the zero state.
+                    ResetAll__.Apply(register);
+                }
+                catch
+                {
+                    releaseRegister = false;
+                    throw;
+                }
+                finally
+                {
+                    // On normal completion the register is always released, even though
+                    // the measured value has already been stored.
+                    if (releaseRegister)
+                    {
+                        Release__.Apply(register);
                     }
                 }
             }
