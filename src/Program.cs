@@ -125,7 +125,7 @@ namespace VELBELIO.Quantum
                     // apply the controlled operations, then measure. Reordering these
                     // steps changes the output.
                     NumberToBigEndian__.Apply((currentByte, register));
-                    ((ICallable<Microsoft.Quantum.Arithmetic.BigEndian, Microsoft.Quantum.Simulation.Core.QVoid>)Microsoft__Quantum__Canon__QFT).Apply(new Microsoft.Quantum.Arithmetic.BigEndian(register));
+                    Microsoft__Quantum__Canon__QFT.Apply(new Microsoft.Quantum.Arithmetic.BigEndian(register));
                     ApplyOperations__.Apply((ctrl, operations));
                     // Measuring the register here consumes its state, so the result has to
                     // be stored before the register is reset.
